@@ -13,7 +13,7 @@ public static class Program {
 	public static void Main (string[] args) {
 		Scene.Build();
 		foreach (string arg in args) {
-			string[] pair = arg.Split('=');
+			string[] pair = arg.Split('=', 2);
 			if (pair.Length == 2)
 				PlayerPrefs.SetInt(pair[0], int.Parse(pair[1]));
 		}

@@ -10,7 +10,7 @@ using UnityEngine.UI;
 public static class Scene {
 
 	public static List<GameObject> objects = new List<GameObject>();
-	public static List<MonoBehaviour> scripts = new List<MonoBehaviour>();
+	static List<MonoBehaviour> scripts = new List<MonoBehaviour>();
 
 	static GameObject Make (string name, bool active = true, bool ui = false) {
 		GameObject o = new GameObject(name, ui);
