@@ -88,7 +88,7 @@ public static class Scene {
 
 		MapCameraControl mapCamera = Add<MapCameraControl>("MapCamera");
 		mapCamera.transform.position = new Vector3(600, 40, 70);
-		foreach (CameraMoveMapSect.pressbutton way in new[] { CameraMoveMapSect.pressbutton.UP, CameraMoveMapSect.pressbutton.DOWN, CameraMoveMapSect.pressbutton.RIGHT, CameraMoveMapSect.pressbutton.LEFT }) {
+		foreach (CameraMoveMapSect.pressbutton way in System.Enum.GetValues<CameraMoveMapSect.pressbutton>()) {
 			CameraMoveMapSect button = Add<CameraMoveMapSect>(way.ToString());
 			button.pressbuttonsection = way;
 			button.mapp = mapCamera;
