@@ -11,8 +11,8 @@ public class CarSelection : MonoBehaviour {
 	public List<GameObject> carButton;  
 
 	/// <summary>
-	/// Static, so the panel index is shared by every instance and survives scene reloads. Start
-	/// resets only the arrow buttons, not this index.
+	/// Static, so the panel index is shared by every instance. Start sets it back to panel 0 with
+	/// the arrow buttons.
 	/// </summary>
 	public static int carPanelNo;
 
@@ -22,6 +22,7 @@ public class CarSelection : MonoBehaviour {
 		
 	void Start(){
 
+		carPanelNo = 0;
 		leftButton.SetActive (false);
 		rightButton.SetActive (true);
 		for (int i = 0; i <carButton.Count; i++) {

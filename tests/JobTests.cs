@@ -69,7 +69,10 @@ public class JobTests {
 	[Fact]
 	public void CarBrowserStepsThroughThePanels () {
 		Scene.Build();
-		CarSelection.carPanelNo = 0;
+		Engine.Frame();
+		Scene.Press("RightButton");
+		Scene.Press("RightButton");
+		Scene.Build();
 		Engine.Frame();
 		Assert.False(Active("leftButton"));
 		Assert.True(Active("rightButton"));
@@ -84,7 +87,6 @@ public class JobTests {
 	[Fact]
 	public void CarBrowserHidesTheRightArrowAtTheLastPanel () {
 		Scene.Build();
-		CarSelection.carPanelNo = 0;
 		Engine.Frame();
 		for (int i = 0; i < 9; i++)
 			Scene.Press("RightButton");
