@@ -4,7 +4,7 @@ using UnityEngine.EventSystems;
 /// Hold-to-pan button for the map. While it is held, each frame asks MapCameraControl for one step
 /// in this button's direction.
 /// </summary>
-public class CameraMoveMapSect : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, IEventSystemHandler {
+public class CameraMoveMapSect : MonoBehaviour, IPointerDownHandler, IPointerUpHandler {
 
 	public enum pressbutton{
 		UP,
@@ -72,7 +72,7 @@ public class CameraMoveMapSect : MonoBehaviour, IPointerDownHandler, IPointerUpH
 
 	public void OnPointerDown(PointerEventData eventData)
     {
-		this.pressing = true;
+		pressing = true;
 	}
 	
 	public void OnPointerUp(PointerEventData eventData)
@@ -88,7 +88,7 @@ public class CameraMoveMapSect : MonoBehaviour, IPointerDownHandler, IPointerUpH
     {
 		if (isPressed)
         {
-			this.pressing = true;
+			pressing = true;
 		}
 		else
         {
