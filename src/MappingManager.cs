@@ -58,7 +58,7 @@ public class MappingManager : MonoBehaviour {
 			// end up as if it ran once.
 			for(int j=0;j<=previousstage-2;j++){
 				stageunlockedbutton[j].SetActive(false);
-				stage[(previousstage-2)].color = Color.red;
+				stage[previousstage-2].color = Color.red;
 				 canvasposition.position = new Vector3(canvasposition.position.x+numbergoes-stage[previousstage-2].rectTransform.position.x, canvasposition.position.y, canvasposition.position.z);
 
 			}
@@ -75,7 +75,7 @@ public class MappingManager : MonoBehaviour {
 		for(int i=0;i<stageunlockedbutton.Length;i++){
 			for(int j=0;j<=stageunlock-2;j++){
 				stageunlockedbutton[j].SetActive(false);
-				stage[(stageunlock-2)].color = Color.red;
+				stage[stageunlock-2].color = Color.red;
 
 			}
 			
