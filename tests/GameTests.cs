@@ -7,10 +7,10 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// One test a job of shared/JOBS.md, each on the scene that the example builds, then the rules
-/// and branches that the jobs rest on.
+/// One test for each thing that the scripts do, each on the scene that the example builds, then
+/// the rules and branches that they rest on.
 /// </summary>
-public class JobTests {
+public class GameTests {
 
 	static bool Active (string name) {
 		return Scene.Find(name).activeSelf;
@@ -192,12 +192,12 @@ public class JobTests {
 		Input.keys.Add("w");
 		Input.keys.Add("d");
 		Engine.Frame();
-		Assert.Equal(new Vector3(600 + 20f / 60, 40, 70 + 20f / 60), camera.position, new Near());
+		Assert.Equal(new Vector3(600 + 20 * Time.deltaTime, 40, 70 + 20 * Time.deltaTime), camera.position, new Near());
 		Input.keys.Clear();
 		Input.keys.Add("s");
 		Input.keys.Add("a");
 		Frames(2);
-		Assert.Equal(new Vector3(600 - 20f / 60, 40, 70 - 20f / 60), camera.position, new Near());
+		Assert.Equal(new Vector3(600 - 20 * Time.deltaTime, 40, 70 - 20 * Time.deltaTime), camera.position, new Near());
 	}
 
 	[Fact]
@@ -210,7 +210,7 @@ public class JobTests {
 		Frames(3);
 		right.OnPointerUp(new PointerEventData());
 		Frames(2);
-		Assert.Equal(600 + 3 * 20f / 60, camera.position.x, 3);
+		Assert.Equal(600 + 3 * 20 * Time.deltaTime, camera.position.x, 3);
 		Assert.Equal(70, camera.position.z);
 	}
 
@@ -222,7 +222,7 @@ public class JobTests {
 		CameraMoveMapSect up = Scene.Get<CameraMoveMapSect>("UP");
 		up.OnPointerDown(new PointerEventData());
 		Frames(3);
-		Assert.Equal(89.9f + 20f / 60, camera.position.z, 3);
+		Assert.Equal(89.9f + 20 * Time.deltaTime, camera.position.z, 3);
 		CameraMoveMapSect left = Scene.Get<CameraMoveMapSect>("LEFT");
 		left.OnPointerDown(new PointerEventData());
 		left.gameObject.SetActive(false);
@@ -236,7 +236,7 @@ public class JobTests {
 		Scene.Build();
 		Transform camera = Scene.Find("GarageCamera").transform;
 		Engine.Frame();
-		Input.touches.Add(new Touch { deltaPosition = new Vector2(45 * 60, 0) });
+		Input.touches.Add(new Touch { deltaPosition = new Vector2(45 / Time.deltaTime, 0) });
 		Engine.Frame();
 		Assert.Equal(new Vector3(-10, 0, 5), camera.position, new Near());
 		Assert.Equal(new Vector3(0, 90, 0), camera.eulerAngles, new Near());
@@ -246,10 +246,10 @@ public class JobTests {
 	public void GaragePitchIsClampedAndTwoFingersDoNothing () {
 		Scene.Build();
 		Transform camera = Scene.Find("GarageCamera").transform;
-		Input.touches.Add(new Touch { deltaPosition = new Vector2(0, 100 * 60) });
+		Input.touches.Add(new Touch { deltaPosition = new Vector2(0, 100 / Time.deltaTime) });
 		Engine.Frame();
 		Assert.Equal(new Vector3(80, 0, 0), camera.eulerAngles, new Near());
-		Input.touches.Add(new Touch { deltaPosition = new Vector2(45 * 60, 0) });
+		Input.touches.Add(new Touch { deltaPosition = new Vector2(45 / Time.deltaTime, 0) });
 		Engine.Frame();
 		Assert.Equal(new Vector3(80, 0, 0), camera.eulerAngles, new Near());
 	}
@@ -261,7 +261,7 @@ public class JobTests {
 		Input.axes["Mouse X"] = 5;
 		Input.touches.Add(new Touch { deltaPosition = new Vector2(300, 300) });
 		Frames(2);
-		Assert.Equal(new Vector3(0, 0, 5 + 3f / 60), camera.position);
+		Assert.Equal(new Vector3(0, 0, 5 + 3 * Time.deltaTime), camera.position);
 		Assert.Equal(Quaternion.identity, camera.rotation);
 	}
 
