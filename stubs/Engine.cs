@@ -62,18 +62,18 @@ namespace UnityEngine {
 	/// A child follows its parent's moves: its position is kept relative to the parent's.
 	/// </summary>
 	public class Transform : Object {
-		Transform up;
-		Vector3 local;
+		Transform parentTransform;
+		Vector3 localPosition;
 		public Quaternion rotation = Quaternion.identity;
 
 		public Transform parent {
-			get { return up; }
-			set { Vector3 p = position; up = value; position = p; }
+			get { return parentTransform; }
+			set { Vector3 p = position; parentTransform = value; position = p; }
 		}
 
 		public Vector3 position {
-			get { return up == null ? local : up.position + local; }
-			set { local = up == null ? value : value - up.position; }
+			get { return parentTransform == null ? localPosition : parentTransform.position + localPosition; }
+			set { localPosition = parentTransform == null ? value : value - parentTransform.position; }
 		}
 
 		public Vector3 eulerAngles {
